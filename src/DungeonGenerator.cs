@@ -80,6 +80,7 @@ namespace Hint_Hunter
             roomsList.Clear();
             weaponsList.Clear();
             armorsList.Clear();
+            itemList.Clear();
             riddleList.Clear();
             riddleRoomAnswer = "";
             // This value is overwritten before it is used.

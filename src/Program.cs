@@ -24,7 +24,8 @@ namespace Hint_Hunter {
 
         static void Main(string[] args) {
 
-            System.Console.SetWindowSize(120, 40);
+            if (OperatingSystem.IsWindows())
+                System.Console.SetWindowSize(120, 40);
             // Title
 
             Start();
