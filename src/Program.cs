@@ -189,6 +189,11 @@ namespace Hint_Hunter {
 
                         }// end choice.Substring(0, 1).ToUpper() == "C"
 
+                        if (choice.Substring(0, 1).ToUpper() == "I") {
+                            CheckInventory();
+                            continue;
+                        }
+
                         if (choice.Substring(0, 1).ToUpper() == "G")
                         {
 
@@ -624,6 +629,16 @@ namespace Hint_Hunter {
                             UseManaPotion();
                         }
 
+                        else if (sChoice.Substring(0, 1).ToUpper() == "I")
+                        {
+                            CheckInventory();
+                        }
+
+                        else if (sChoice.Substring(0, 1).ToUpper() == "C")
+                        {
+                            DrawCharSheet();
+                        }
+
                         else
                         {
                             Console.WriteLine("Invalid Command!");
@@ -693,28 +708,32 @@ namespace Hint_Hunter {
                                             currentPlayer.xp = 5;
                                             LevelUp();
                                         }
-                                        else if (currentPlayer.xp >= 25 && currentPlayer.xp < 50) {
+                                        else if (currentPlayer.xp >= 5 && currentPlayer.xp < 25) {
                                             currentPlayer.xp = 25;
                                             LevelUp();
                                         }
-                                        else if (currentPlayer.xp >= 50 && currentPlayer.xp < 80) {
+                                        else if (currentPlayer.xp >= 25 && currentPlayer.xp < 50) {
                                             currentPlayer.xp = 50;
                                             LevelUp();
                                         }
-                                        else if (currentPlayer.xp >= 80 && currentPlayer.xp < 120) {
+                                        else if (currentPlayer.xp >= 50 && currentPlayer.xp < 80) {
                                             currentPlayer.xp = 80;
                                             LevelUp();
                                         }
-                                        else if (currentPlayer.xp >= 120 && currentPlayer.xp < 160) {
+                                        else if (currentPlayer.xp >= 80 && currentPlayer.xp < 120) {
                                             currentPlayer.xp = 120;
                                             LevelUp();
                                         }
-                                        else if (currentPlayer.xp >= 160 && currentPlayer.xp < 210) {
+                                        else if (currentPlayer.xp >= 120 && currentPlayer.xp < 160) {
                                             currentPlayer.xp = 160;
                                             LevelUp();
                                         }
-                                        else if (currentPlayer.xp >= 210 && currentPlayer.xp < 260) {
+                                        else if (currentPlayer.xp >= 160 && currentPlayer.xp < 210) {
                                             currentPlayer.xp = 210;
+                                            LevelUp();
+                                        }
+                                        else if (currentPlayer.xp >= 210 && currentPlayer.xp < 260) {
+                                            currentPlayer.xp = 260;
                                             LevelUp();
                                         }
                                         else if (currentPlayer.xp >= 260 && currentPlayer.xp < 310) {
@@ -963,6 +982,11 @@ namespace Hint_Hunter {
                         else if (sChoice.Substring(0, 1).ToUpper() == "C")
                         {
                             DrawCharSheet();
+                        }
+
+                        else if (sChoice.Substring(0, 1).ToUpper() == "I")
+                        {
+                            CheckInventory();
                         }
 
                         else if (sChoice.Substring(0, 1).ToUpper() == "M")
