@@ -358,12 +358,12 @@ namespace Hint_Hunter {
 
             while (room.trapActive == "Y") {
                 if (room.trapSpotted == "N") {
-                    Console.WriteLine("You set off a " + room.trapType + "!");
+                    Console.WriteLine("You set off a trap: " + room.trapType + "!");
                     SpringTrap(room);
                     break;
                 }
 
-                Console.WriteLine("You spot a " + room.trapType + "!");
+                Console.WriteLine("You spot a trap: " + room.trapType + "!");
                 Console.WriteLine("-----------------------------------------");
                 if (player.playerClass == "Thief") {
                     Console.WriteLine("| (D)isarm the trap                     |");
