@@ -87,6 +87,11 @@ namespace Hint_Hunter
             rngInv = rng.Next(3, 5);
             godHeadText = "";
             godBodyText = "";
+            // A new run starts on floor 1, so every layout can spawn again.
+            if (Program.currentFloor == 1)
+            {
+                layoutsSpawned = new int[] { -1, -1, -1, -1, -1 };
+            }
             // Armor and weapon stock drop to 1 on each new floor, but start at 2 in the
             // initialiser.
             shopInventory[0, 1] = "1";

@@ -395,7 +395,6 @@ namespace Hint_Hunter {
                     // visit.
                     leftTrapRoom = true;
                     player.currentRoom = player.previousRoom;
-                    DungeonGenerator.roomsList[player.currentRoom].hasCleared = "Y";
                     Console.Clear();
                     return;
                 }

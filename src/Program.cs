@@ -93,7 +93,7 @@ namespace Hint_Hunter {
                     // If riddle encounter
                     if (DungeonGenerator.roomsList[currentPlayer.currentRoom].roomName == "Riddle Room") {
                         // Riddle rooms are marked entered as soon as the prompt appears. They are
-                        // marked cleared only when the riddle is solved or the player goes back.
+                        // marked cleared only when the riddle is solved.
                         DungeonGenerator.roomsList[currentPlayer.currentRoom].hasEntered = "Y";
                         Console.WriteLine("-------------------------------------");
                         Console.WriteLine("| Speak the (A)nswer | (G)o Back    |");
@@ -199,11 +199,11 @@ namespace Hint_Hunter {
 
 
                             // Going back moves the player to the room recorded by the last Go
-                            // call, and marks that room cleared before showing it.
+                            // call, and the "continue" shows that room as it was.
                             currentPlayer.currentRoom = currentPlayer.previousRoom;
-                            DungeonGenerator.roomsList[currentPlayer.currentRoom].hasCleared = "Y";
                             Console.ReadKey();
                             Console.Clear();
+                            continue;
                         }
                         else {
                             Console.WriteLine("Invalid Command!");
@@ -1037,6 +1037,10 @@ namespace Hint_Hunter {
                         // the room uses this branch instead of rolling the plain-room table again.
                         Encounters.TrapTriggers();
 
+                        // Going back leaves the player in the room before, shown as it was.
+                        if (Encounters.leftTrapRoom)
+                            continue;
+
                         // Loot and the cleared mark are given only if the player stayed through
                         // the trap.
                         if (Encounters.leftTrapRoom == false) {
@@ -1120,6 +1124,9 @@ namespace Hint_Hunter {
                             }
 
                             Encounters.TrapTriggers();
+
+                            if (Encounters.leftTrapRoom)
+                                continue;
 
                             if (Encounters.leftTrapRoom == false) {
                                 LevelUp();

@@ -31,8 +31,8 @@ namespace Hint_Hunter
         {
             while (true)
             {
-                // Per-turn values are reset here, but strNumberTiles is not, so each turn appends
-                // the tile list again.
+                // Per-turn values are reset here, so each turn lists the tiles once.
+                strNumberTiles = "";
                 totalChosenNumber = 0;
                 chosenNumber = 0;
                 testPassed = false;

@@ -115,14 +115,19 @@ namespace Hint_Hunter.Tests
             Rooms room = Scenarios.EnterRoom("Trapped Room");
             room.trapType = "Spear Trap";
             room.trapSpotted = "Y";
+            p.previousRoom = 1;
 
             string output = Scenarios.Play("G\n", Program.MainLoop);
 
             Assert.True(Encounters.leftTrapRoom);
-            Assert.Equal(0, p.currentRoom);
+            Assert.Equal(1, p.currentRoom);
             Assert.Equal("Y", room.trapActive);
             Assert.Equal("N", room.hasCleared);
             Assert.Equal(disarmOffered, output.Contains("(D)isarm"));
+            // Back in the shop as it was: described again, and open.
+            Assert.Contains("A small imp sits on a high stool", output);
+            Assert.Contains("Stock:", output);
+            Assert.Equal("N", DungeonGenerator.roomsList[1].hasCleared);
         }
 
         [Fact]

@@ -96,6 +96,17 @@ namespace Hint_Hunter.Tests
         }
 
         [Fact]
+        public void Going_back_from_a_riddle_shows_the_room_before_as_it_was()
+        {
+            string output = Scenarios.RunScenario(nameof(Scenarios.RiddleBackToShop), "\n" + "G\n\n", out _);
+            output = output.Substring(output.IndexOf("(G)o Back"));
+
+            Assert.Contains("A small imp sits on a high stool", output);
+            Assert.Contains("Stock:", output);
+            Assert.Contains(" cleared=N", output);
+        }
+
+        [Fact]
         public void Healing_pool_answers_inventory_and_sheet_then_restores()
         {
             string output = Scenarios.RunScenario(nameof(Scenarios.Pool), "\n" + "I\n\nC\n\nD\n\n", out _);
@@ -173,6 +184,25 @@ namespace Hint_Hunter.Tests
             Assert.Equal("5", DungeonGenerator.roomsList[25].monsterInRoom);
             Assert.Equal(0, p.currentRoom);
             Assert.Equal("Y", DungeonGenerator.roomsList[0].hasCleared);
+        }
+
+        [Fact]
+        public void A_second_run_in_the_same_process_builds_its_floors()
+        {
+            NewGame("Fighter");
+
+            // Floors 2 and 3 of this run, then floors 1 and 2 of the next.
+            var build = System.Threading.Tasks.Task.Run(() => Scenarios.Play("\n\n\n\n", () =>
+            {
+                foreach (int floor in new[] { 2, 3, 1, 2 })
+                {
+                    Program.currentFloor = floor;
+                    DungeonGenerator.Update();
+                }
+            }));
+
+            Assert.True(build.Wait(20000));
+            Assert.Equal("Shop", DungeonGenerator.roomsList[1].roomName);
         }
 
         // The arrival, the guardian, the wizard and his token.

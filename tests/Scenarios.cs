@@ -48,7 +48,6 @@ namespace Hint_Hunter.Tests
         {
             Program.currentPlayer = new Player { name = "Tester", playerClass = playerClass };
             Program.currentFloor = floor;
-            DungeonGenerator.layoutsSpawned = new int[] { -1, -1, -1, -1, -1 };
             DungeonGenerator.dungeonFloor1 = "";
             DungeonGenerator.dungeonFloor2 = "";
             DungeonGenerator.Update();
@@ -107,6 +106,15 @@ namespace Hint_Hunter.Tests
             Player p = NewGame("Thief");
             p.health = 1;
             EnterRoom("Riddle Room");
+            Program.MainLoop();
+        }
+
+        // The riddle room entered from the shop, room 1.
+        public static void RiddleBackToShop()
+        {
+            NewGame("Fighter");
+            EnterRoom("Riddle Room");
+            Program.currentPlayer.previousRoom = 1;
             Program.MainLoop();
         }
 
