@@ -1,5 +1,6 @@
 using System;
 using System.Text.RegularExpressions;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace Hint_Hunter.Tests
@@ -187,12 +188,12 @@ namespace Hint_Hunter.Tests
         }
 
         [Fact]
-        public void A_second_run_in_the_same_process_builds_its_floors()
+        public async Task A_second_run_in_the_same_process_builds_its_floors()
         {
             NewGame("Fighter");
 
             // Floors 2 and 3 of this run, then floors 1 and 2 of the next.
-            var build = System.Threading.Tasks.Task.Run(() => Scenarios.Play("\n\n\n\n", () =>
+            Task build = Task.Run(() => Scenarios.Play("\n\n\n\n", () =>
             {
                 foreach (int floor in new[] { 2, 3, 1, 2 })
                 {
@@ -201,7 +202,7 @@ namespace Hint_Hunter.Tests
                 }
             }));
 
-            Assert.True(build.Wait(20000));
+            Assert.Same(build, await Task.WhenAny(build, Task.Delay(20000)));
             Assert.Equal("Shop", DungeonGenerator.roomsList[1].roomName);
         }
 
