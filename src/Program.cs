@@ -1037,10 +1037,6 @@ namespace Hint_Hunter {
                         // the room uses this branch instead of rolling the plain-room table again.
                         Encounters.TrapTriggers();
 
-                        // Going back leaves the player in the room before, shown as it was.
-                        if (Encounters.leftTrapRoom)
-                            continue;
-
                         // Loot and the cleared mark are given only if the player stayed through
                         // the trap.
                         if (Encounters.leftTrapRoom == false) {
@@ -1051,6 +1047,9 @@ namespace Hint_Hunter {
                             DungeonGenerator.roomsList[currentPlayer.currentRoom].hasCleared = "Y";
 
                         }
+                        // Going back leaves the player in the room before, shown as it was.
+                        else
+                            continue;
                     } // end if trapped
 
                     // If Room
@@ -1125,9 +1124,6 @@ namespace Hint_Hunter {
 
                             Encounters.TrapTriggers();
 
-                            if (Encounters.leftTrapRoom)
-                                continue;
-
                             if (Encounters.leftTrapRoom == false) {
                                 LevelUp();
 
@@ -1137,6 +1133,8 @@ namespace Hint_Hunter {
                                 DungeonGenerator.roomsList[currentPlayer.currentRoom].hasCleared = "Y";
 
                             }
+                            else
+                                continue;
                         }// end of setup trap
 
                         // Else nothing happens
