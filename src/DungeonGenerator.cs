@@ -1340,9 +1340,9 @@ namespace Hint_Hunter
             //Checks to see if there are already special rooms spawned
 
 
-            bool checkShopExists = false;
-            bool checkHealingExists = false;
             bool checkRiddleExists = false;
+            bool checkAltarExists = false;
+            bool checkHealingExists = false;
 
             // Fills rooms 1–24. Room 0 keeps the Entry text and room 25 is set after the loop.
             for (int i = 1; i < 25; i++)
@@ -1387,23 +1387,15 @@ namespace Hint_Hunter
 
                     //The room is a special room now- each special room can only appear once per floor.
 
-                    if ((roomDecNumber == 1) && (!checkHealingExists))
+                    if ((roomDecNumber == 1) && (!checkAltarExists))
                     {
                         roomsList[i].roomName = roomTypeList[roomDecNumber].roomName;
                         roomsList[i].roomDesc = roomTypeList[roomDecNumber].roomDesc;
-                        checkHealingExists = true;
+                        checkAltarExists = true;
                         stepThrough = false;
                         break;
                     }
-                    else if ((roomDecNumber == 2) && (!checkShopExists))
-                    {
-                        roomsList[i].roomName = roomTypeList[roomDecNumber].roomName;
-                        roomsList[i].roomDesc = roomTypeList[roomDecNumber].roomDesc;
-                        checkShopExists = true;
-                        stepThrough = false;
-                        break;
-                    }
-                    else if ((roomDecNumber == 6) && (!checkRiddleExists))
+                    else if ((roomDecNumber == 2) && (!checkRiddleExists))
                     {
                         roomsList[i].roomName = roomTypeList[roomDecNumber].roomName;
                         roomsList[i].roomDesc = roomTypeList[roomDecNumber].roomDesc;
@@ -1411,21 +1403,29 @@ namespace Hint_Hunter
                         stepThrough = false;
                         break;
                     }
+                    else if ((roomDecNumber == 6) && (!checkHealingExists))
+                    {
+                        roomsList[i].roomName = roomTypeList[roomDecNumber].roomName;
+                        roomsList[i].roomDesc = roomTypeList[roomDecNumber].roomDesc;
+                        checkHealingExists = true;
+                        stepThrough = false;
+                        break;
+                    }
                     // continue jumps to the while test. stepThrough is still true there, so a new
                     // roll is drawn for the same room.
-                    if ((roomDecNumber == 2) && (checkShopExists))
+                    if ((roomDecNumber == 2) && (checkRiddleExists))
                     {
                         continue;
                     }
-                    else if ((roomDecNumber == 1) && (checkHealingExists))
+                    else if ((roomDecNumber == 1) && (checkAltarExists))
                     {
                         continue;
                     }
-                    else if ((roomDecNumber == 6) && (checkRiddleExists))
+                    else if ((roomDecNumber == 6) && (checkHealingExists))
                     {
                         continue;
                     }
-                    //The room is a normal room from the sections above now, and for each focus of the floorDecNumber.
+                    //The room is a normal room from the sections above now, and for each focus of the roomDecNumber.
                     else if (roomDecNumber == 4)
                     {
                         //Sleep is introduced, so that each randomization of the room builder can run (and separate queued items)
